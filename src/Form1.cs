@@ -116,6 +116,7 @@ namespace ionTimer
 			//
 			myCurrentFont = new Font("Tahoma", 48F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
 			InitializeComponent();
+			RegisterShortcuts();
 
 			// This runs before myCurrentTimer exists; the layout code does not use it.
 			Form1_SizeChanged(null,null);
@@ -784,7 +785,7 @@ namespace ionTimer
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.ClientSize = new System.Drawing.Size(416, 183);
             this.ContextMenuStrip = this.contextMenuStrip1;
@@ -838,10 +839,12 @@ namespace ionTimer
                     if (tmp > 0)
                     {
                         EnableStartBtns();
-                        // On resume after a pause, the progress bar keeps its value so it
-                        // continues from where it stopped instead of refilling from zero.
+                        // On resume after a pause, the progress bar and the speaker's share keep
+                        // their values so they continue from where they stopped instead of
+                        // refilling from zero.
                         if (!myCurrentTimer.WasPaused())
                         {
+                            meetingTimerSec = myCurrentTimer.GetSpeakerTotalTime();
                             toolStripProgressBar1.ProgressBar.Value = 0;
                             toolStripProgressBar1.ProgressBar.Maximum = secTime;
                         }
@@ -1912,10 +1915,11 @@ namespace ionTimer
 			int x = 0;
 			// Every item is checked, so the last match wins, and with no match the selection is
 			// left as it was. Setting SelectedIndex loads that profile through
-			// SelectedIndexChanged.
+			// SelectedIndexChanged. Key names ignore case, and mono's registry lists them in lower
+			// case.
 			while(x < ProfileComboBox.Items.Count)
 			{
-				if(string.Compare(ProfileComboBox.Items[x].ToString(), myCurrentTimer.GetSaveTimeName()) == 0)
+				if(string.Compare(ProfileComboBox.Items[x].ToString(), myCurrentTimer.GetSaveTimeName(), true) == 0)
 				{
 					ProfileComboBox.SelectedIndex = x;
 				}
