@@ -2024,10 +2024,10 @@ namespace ionTimer
 				if(reg != null)
 				{
 					// Missing values read as 0. The size is then limited by MinimumSize (8 x 150).
-					this.Left = Convert.ToInt32(reg.GetValue("LocationLeft"));
-					this.Top = Convert.ToInt32(reg.GetValue("LocationTop"));
-					this.Width = Convert.ToInt32(reg.GetValue("Width"));
-					this.Height = Convert.ToInt32(reg.GetValue("Height"));
+					// Place and size are set at once: under mono each change queues the bounds it
+					// left, which the DoEvents in Form1_SizeChanged would apply over the next one.
+					this.SetBounds(Convert.ToInt32(reg.GetValue("LocationLeft")), Convert.ToInt32(reg.GetValue("LocationTop")),
+						Convert.ToInt32(reg.GetValue("Width")), Convert.ToInt32(reg.GetValue("Height")));
                     cPersonalColor = System.Drawing.Color.FromArgb(Convert.ToInt32(reg.GetValue("FontColor", Color.Black)));
 					label1.ForeColor = cPersonalColor;
 					label2.ForeColor = cPersonalColor;
