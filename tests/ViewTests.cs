@@ -1,0 +1,94 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace ionTimer.Tests
+{
+	public class ViewTests
+	{
+		[Fact]
+		public void TheFullScreenViewDrivesForm1ByItsMessagesReturnsAndExitEndsTheProgram()
+		{
+			using (Ui ui = new Ui())
+			{
+				ui.NewTimer(0, 0, 20, -1, null);
+				transparentFull view = ui.Get<transparentFull>("myFullTrans");
+				string shown = null;
+				bool runningInView = false;
+				bool pausedInView = false;
+				Ui.Answer<transparentFull>(v =>
+				{
+					shown = v.label1.Text;
+					v.toolStripStart.PerformClick();
+					runningInView = ui.Get<Timer>("timer1").Enabled;
+					ui.Tick(1);
+					v.toolStripPause.PerformClick();
+					pausedInView = !ui.Get<Timer>("timer1").Enabled && v.toolStripStart.Enabled;
+					Ui.Get<ToolStripMenuItem>(v, "returnToolStripMenuItem").PerformClick();
+				});
+				ui.Click("regularToolStripMenuItem_Click");
+
+				Assert.Equal("00:00:20.0", shown);
+				Assert.True(runningInView);
+				Assert.True(pausedInView);
+				Assert.Equal("00:00:19.9", view.label1.Text);
+				Assert.True(ui.Form.Visible);
+				Assert.True(ui.Form.Enabled);
+
+				Ui.Answer<transparentFull>(v => Ui.Get<ToolStripMenuItem>(v, "exitToolStripMenuItem").PerformClick());
+				ui.Click("alwaysOnTopToolStripMenuItem1_Click");
+				Assert.True(view.TopMost);
+				Ui.PumpUntil(() => ui.Form.IsDisposed);
+				Assert.True(ui.Form.IsDisposed);
+			}
+		}
+
+		[Fact]
+		public void TheViewClosesAtTheEndOfACountdownAndOpensAgain()
+		{
+			using (Ui ui = new Ui())
+			{
+				ui.NewTimer(0, 0, 1, -1, null);
+				Ui.Answer<FormComplete>(f => f.Close());
+				Ui.Answer<transparentFull>(v =>
+				{
+					v.toolStripStart.PerformClick();
+					ui.Tick(11);
+				});
+				ui.Click("regularToolStripMenuItem_Click");
+				Assert.True(ui.Form.Visible);
+
+				bool again = false;
+				Ui.Answer<transparentFull>(v =>
+				{
+					again = true;
+					Ui.Get<ToolStripMenuItem>(v, "returnToolStripMenuItem").PerformClick();
+				});
+				ui.Click("regularToolStripMenuItem_Click");
+				Assert.True(again);
+			}
+		}
+
+		[Fact]
+		public void ModeMenuMakesTheWindowSeeThroughHidesItToTheTrayAndKeepsItOnTop()
+		{
+			using (Ui ui = new Ui())
+			{
+				ToolStripMenuItem seeThrough = ui.Get<ToolStripMenuItem>("transparentModeToolStripMenuItem");
+				seeThrough.PerformClick();
+				Assert.Equal(0.7, ui.Form.Opacity, 2);
+				seeThrough.PerformClick();
+				Assert.Equal(1.0, ui.Form.Opacity, 2);
+
+				ui.Get<ToolStripMenuItem>("minimizedModeToolStripMenuItem1").PerformClick();
+				Assert.False(ui.Form.Visible);
+				Assert.True(ui.Get<NotifyIcon>("systemTrayIcon").Visible);
+				ui.Get<ToolStripMenuItem>("toolStripReturn").PerformClick();
+				Assert.True(ui.Form.Visible);
+				Assert.False(ui.Get<NotifyIcon>("systemTrayIcon").Visible);
+
+				ui.Get<ToolStripMenuItem>("alwaysOnTopToolStripMenuItem").PerformClick();
+				Assert.True(ui.Form.TopMost);
+			}
+		}
+	}
+}
