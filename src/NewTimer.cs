@@ -346,7 +346,7 @@ namespace ionTimer
 			this.MinimizeBox = false;
 			this.Name = "NewTimer";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "New Timer";
 			((System.ComponentModel.ISupportInitialize)(this.numberHours)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numberMinutes)).EndInit();

@@ -21,6 +21,9 @@ namespace ionTimer.Tests
 
 				Assert.Equal("00:01:30.0", ui.Text("label1"));
 				Assert.Equal("Speaker: 00:00:30.0", ui.Text("label3"));
+				Label speaker = ui.Get<Label>("label3");
+				int speakerBottom = ui.Form.PointToClient(speaker.PointToScreen(new System.Drawing.Point(0, speaker.Height))).Y;
+				Assert.True(speakerBottom <= ui.Get<StatusStrip>("statusStrip1").Top, "the speaker line is hidden by the status bar");
 				ToolStripComboBox list = ui.Get<ToolStripComboBox>("ProfileComboBox");
 				Assert.Equal("standup", list.Text, true);
 				using (RegistryKey key = Profile("Standup"))

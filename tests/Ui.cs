@@ -144,9 +144,10 @@ namespace ionTimer.Tests
 		{
 			Answer<NewTimer>(d =>
 			{
-				d.numberHours.Value = hours;
-				d.numberMinutes.Value = minutes;
-				d.numberSeconds.Value = seconds;
+				// Typed in, as a user does: the digits stand in the text until OK.
+				d.numberHours.Text = hours.ToString();
+				d.numberMinutes.Text = minutes.ToString();
+				d.numberSeconds.Text = seconds.ToString();
 				d.checkBox2.Checked = speakers >= 0;
 				d.numberSpeakers.Value = Math.Max(speakers, 0);
 				d.checkBox1.Checked = name != null;
