@@ -1,5 +1,3 @@
-using System;
-
 namespace ionTimer
 {
 	public partial class Form1

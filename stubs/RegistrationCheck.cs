@@ -1,6 +1,5 @@
 // STAND-IN: the licence key check. The key scheme is not part of this project, so this
 // stand-in refuses every name and code pair and the copy stays unregistered.
-using System;
 
 namespace ionTimer
 {
