@@ -1734,7 +1734,9 @@ namespace ionTimer
         private void ShowTransWindow()
         {
             
-			// The transparent window is given this form's handle wrapped in a NativeWindow.
+			// The transparent window is given this form's handle wrapped in a NativeWindow, which
+			// lets go of it when the view returns. Under mono it takes this form's messages until
+			// then, so the layout done meanwhile, at a smaller client size, is done again.
 			myFullTrans.m_nwndParent = new NativeWindow();
             IntPtr tmp = this.Handle;
 			myFullTrans.m_nwndParent.AssignHandle(tmp);
@@ -1746,6 +1748,7 @@ namespace ionTimer
                 inMode = true;
                 myFullTrans.ShowDialog();
                 this.Show();
+                this.PerformLayout();
                 inMode = false;
 			}
                 // inMode is cleared on both paths, so a refused open also leaves it false.
@@ -2271,8 +2274,12 @@ namespace ionTimer
             try
             {
                 // This is a relative name, resolved against the process's current directory and
-                // opened through its file association.
-                System.Diagnostics.Process.Start("help.html");
+                // opened through its file association; mono's shell execute opens no document,
+                // so under Unix it is handed to xdg-open.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "help.html");
+                else
+                    System.Diagnostics.Process.Start("help.html");
             }
             catch (Exception)
             {

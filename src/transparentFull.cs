@@ -205,8 +205,13 @@ namespace ionTimer
 		/// </summary>
 		private void SendToParent(int msg)
 		{
-			Message message = Message.Create(m_nwndParent.Handle, msg, IntPtr.Zero, IntPtr.Zero);
-			ReflectMessage(m_nwndParent.Handle, ref message);
+			SendToParent(m_nwndParent.Handle, msg);
+		}
+
+		private static void SendToParent(IntPtr parent, int msg)
+		{
+			Message message = Message.Create(parent, msg, IntPtr.Zero, IntPtr.Zero);
+			ReflectMessage(parent, ref message);
 		}
 
 		private void toolStripStart_Click(object sender, System.EventArgs e)
@@ -232,10 +237,12 @@ namespace ionTimer
 		/// <summary>
 		/// Under mono, a main form closed inside another form's modal loop leaves the program
 		/// running with no window, so the view ends its own loop first and sends 1030 once
-		/// Form1's loop runs again.
+		/// Form1's loop runs again. By then m_nwndParent has let go of Form1's handle, so the
+		/// handle is kept here.
 		/// </summary>
 		private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
+			exitTimer.Tag = m_nwndParent.Handle;
 			returnToolStripMenuItem_Click(sender, e);
 			exitTimer.Start();
 		}
@@ -243,17 +250,22 @@ namespace ionTimer
 		private void exitTimer_Tick(object sender, System.EventArgs e)
 		{
 			exitTimer.Stop();
-			SendToParent(1030);
+			SendToParent((IntPtr)exitTimer.Tag, 1030);
 		}
 
 		/// <summary>
 		/// Ends the modal view and keeps the instance for the next open. Form1 also calls this at
 		/// the end of every countdown, when the view may never have been shown. Under mono, a
 		/// modal form ended by Hide alone leaves Form1 disabled, and a DialogResult alone hides
-		/// it only once the tick that set it has returned.
+		/// it only once the tick that set it has returned. Under mono, m_nwndParent takes Form1's
+		/// messages while it holds the handle, so it lets go before Form1 is shown again.
 		/// </summary>
 		public void returnToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
+			if (m_nwndParent != null)
+			{
+				m_nwndParent.ReleaseHandle();
+			}
 			this.DialogResult = DialogResult.Cancel;
 			this.Hide();
 		}

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -50,7 +53,7 @@ namespace ionTimer.Tests
 		{
 			using (Ui ui = new Ui())
 			{
-				System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+				List<string> said = new List<string>();
 				Ui.Answer<about>(box =>
 				{
 					Ui.AnswerMessage(said);
@@ -68,6 +71,42 @@ namespace ionTimer.Tests
 				Assert.EndsWith(" -- UNREGISTERED", ui.Form.Text);
 				ui.Restart();
 				Assert.EndsWith(" -- UNREGISTERED", ui.Form.Text);
+			}
+		}
+
+		[Fact]
+		public void HelpHandsHelpHtmlToTheBrowser()
+		{
+			using (Ui ui = new Ui())
+			{
+				string opened = Path.Combine(ui.Dir, "opened");
+				string browser = Path.Combine(ui.Dir, "browser");
+				File.WriteAllText(browser, "echo \"$1\" > " + opened + ".part && mv " + opened + ".part " + opened + "\n");
+				Environment.SetEnvironmentVariable("BROWSER", "sh " + browser);
+				string folder = Environment.CurrentDirectory;
+				// The program runs from its own folder, where help.html stands.
+				Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+				List<string> said = new List<string>();
+				bool waiting = true;
+				Ui.Answer<Form>(box =>
+				{
+					said.Add(Ui.Get<string>(box, "msgbox_text"));
+					box.Close();
+				}, f => waiting && f.GetType().Name == "MessageBoxForm");
+				try
+				{
+					ui.Click("helpToolStripButton_Click");
+					Ui.PumpUntil(() => said.Count > 0 || File.Exists(opened));
+				}
+				finally
+				{
+					waiting = false;
+					Environment.CurrentDirectory = folder;
+					Environment.SetEnvironmentVariable("BROWSER", null);
+				}
+
+				Assert.Empty(said);
+				Assert.Equal("help.html", File.ReadAllText(opened).Trim());
 			}
 		}
 	}

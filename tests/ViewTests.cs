@@ -10,8 +10,10 @@ namespace ionTimer.Tests
 		{
 			using (Ui ui = new Ui())
 			{
-				ui.NewTimer(0, 0, 20, -1, null);
+				ui.NewTimer(0, 0, 20, 2, null);
 				transparentFull view = ui.Get<transparentFull>("myFullTrans");
+				System.Drawing.Rectangle bounds = ui.Form.Bounds;
+				System.Drawing.Rectangle strip = ui.Get<StatusStrip>("statusStrip1").Bounds;
 				string shown = null;
 				bool runningInView = false;
 				bool pausedInView = false;
@@ -20,7 +22,8 @@ namespace ionTimer.Tests
 					shown = v.label1.Text;
 					v.toolStripStart.PerformClick();
 					runningInView = ui.Get<Timer>("timer1").Enabled;
-					ui.Tick(1);
+					// Ticks while the view is open lay Form1 out, as a running countdown does.
+					Ui.PumpUntil(() => v.label1.Text == "00:00:19.5");
 					v.toolStripPause.PerformClick();
 					pausedInView = !ui.Get<Timer>("timer1").Enabled && v.toolStripStart.Enabled;
 					Ui.Get<ToolStripMenuItem>(v, "returnToolStripMenuItem").PerformClick();
@@ -30,9 +33,13 @@ namespace ionTimer.Tests
 				Assert.Equal("00:00:20.0", shown);
 				Assert.True(runningInView);
 				Assert.True(pausedInView);
-				Assert.Equal("00:00:19.9", view.label1.Text);
+				Assert.Equal("00:00:19.5", view.label1.Text);
 				Assert.True(ui.Form.Visible);
 				Assert.True(ui.Form.Enabled);
+				Application.DoEvents();
+				Assert.Equal(bounds, ui.Form.Bounds);
+				Assert.Equal(strip, ui.Get<StatusStrip>("statusStrip1").Bounds);
+				Assert.Equal(strip.Bottom, ui.Form.ClientSize.Height);
 
 				Ui.Answer<transparentFull>(v => Ui.Get<ToolStripMenuItem>(v, "exitToolStripMenuItem").PerformClick());
 				ui.Click("alwaysOnTopToolStripMenuItem1_Click");
@@ -48,6 +55,7 @@ namespace ionTimer.Tests
 			using (Ui ui = new Ui())
 			{
 				ui.NewTimer(0, 0, 1, -1, null);
+				System.Drawing.Rectangle strip = ui.Get<StatusStrip>("statusStrip1").Bounds;
 				Ui.Answer<FormComplete>(f => f.Close());
 				Ui.Answer<transparentFull>(v =>
 				{
@@ -56,6 +64,9 @@ namespace ionTimer.Tests
 				});
 				ui.Click("regularToolStripMenuItem_Click");
 				Assert.True(ui.Form.Visible);
+				Application.DoEvents();
+				Assert.Equal(strip, ui.Get<StatusStrip>("statusStrip1").Bounds);
+				Assert.Equal(strip.Bottom, ui.Form.ClientSize.Height);
 
 				bool again = false;
 				Ui.Answer<transparentFull>(v =>
