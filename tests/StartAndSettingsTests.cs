@@ -88,11 +88,7 @@ namespace ionTimer.Tests
 				Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 				List<string> said = new List<string>();
 				bool waiting = true;
-				Ui.Answer<Form>(box =>
-				{
-					said.Add(Ui.Get<string>(box, "msgbox_text"));
-					box.Close();
-				}, f => waiting && f.GetType().Name == "MessageBoxForm");
+				Ui.AnswerMessage(said, () => waiting);
 				try
 				{
 					ui.Click("helpToolStripButton_Click");

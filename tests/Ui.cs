@@ -129,14 +129,17 @@ namespace ionTimer.Tests
 			timer.Start();
 		}
 
-		/// <summary>Closes the next message box and hands over its caption and text.</summary>
-		public static void AnswerMessage(List<string> said)
+		/// <summary>
+		/// Closes the next message box and hands over its caption and text; with waiting, only
+		/// one that comes while it holds.
+		/// </summary>
+		public static void AnswerMessage(List<string> said, Func<bool> waiting = null)
 		{
 			Answer<Form>(box =>
 			{
 				said.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
 				box.Close();
-			}, f => f.GetType().Name == "MessageBoxForm");
+			}, f => f.GetType().Name == "MessageBoxForm" && (waiting == null || waiting()));
 		}
 
 		/// <summary>Fills the reused NewTimer dialog and presses OK, as a user does.</summary>
