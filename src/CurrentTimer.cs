@@ -219,7 +219,7 @@ namespace ionTimer
 			}
 			else
 			{
-				// Values below 1 are reported as 1, but TimerSetup divides by the raw count.
+				// Values below 1 are reported as 1, and TimerSetup divides by this count.
 				result = (this.numSpeakers >= 1 ? this.numSpeakers : 1);
 			}
 			return result;
@@ -305,10 +305,9 @@ namespace ionTimer
 				this.WarningFileInit = this.WarningSoundCheck;
 				if (this.MeetingTimerCheck)
 				{
-					// Integer division of milliseconds, e.g. 1800000 / 4 speakers = 450000. Zero
-					// speakers throws here, which the catch below turns into a message with both
-					// sounds off.
-					this.speakerTime = Convert.ToInt32(this.GetTotalTimeSeconds() / this.numSpeakers);
+					// Integer division of milliseconds, e.g. 1800000 / 4 speakers = 450000. A count
+					// below 1 gives one speaker the whole time.
+					this.speakerTime = Convert.ToInt32(this.GetTotalTimeSeconds() / this.GetMeetingTimerSpeakers());
 				}
 			}
 			catch (Exception ex)
@@ -369,6 +368,11 @@ namespace ionTimer
 
 		protected virtual void Dispose(bool e)
 		{
+			if (e)
+			{
+				this.mediaPlaySound.Stop();
+				this.mediaPlaySound.Dispose();
+			}
 		}
 
 		public void Dispose()

@@ -824,7 +824,7 @@ namespace ionTimer
         {
             try
             {
-                userClosedBalloonTip = false;
+                userClosedBalloonTip = !displayBalloonTipToolStripMenuItem.Checked;
 
                 int tmp;
                 // This is remembered so every tick and pause uses the tab that was active at
@@ -1190,6 +1190,7 @@ namespace ionTimer
                 if (subkey == null)
                 {
                     subkey = reg.CreateSubKey("Software\\RaltaNor\\ionTimer");
+                    subkey.Close();
                     subkey = reg.CreateSubKey("Software\\RaltaNor\\ionTimer\\Timers");
                     SaveExitSettings();
                     isRegistered = false;
@@ -1219,6 +1220,11 @@ namespace ionTimer
                 if (reg != null)
                 {
                     reg.Close();
+                }
+
+                if (subkey != null)
+                {
+                    subkey.Close();
                 }
             }
 
@@ -1481,6 +1487,7 @@ namespace ionTimer
 			// This shows zeros rather than the profile's full time. The next start reloads the
 			// total from the timer object.
 			FormatDisplay(0);
+			FormatStopDisplay(0);
 			DisableStartBtns();
 			StopPause = 0;
 			// Clearing the pause time makes the next start begin a fresh run with a reset progress
@@ -1671,10 +1678,9 @@ namespace ionTimer
 				
 				tabControl1.Height = statusStrip1.Top;
 			}
-			if(label3.Visible == b)
+			if(label3.Visible == b && this.PointToClient(label3.Parent.PointToScreen(new Point(0, label3.Bottom))).Y >= statusStrip1.Top)
 			{ 
-				// When the speaker line is visible, its height is added to the window on each
-				// call.
+				// While the status bar hides the speaker line, its height is added to the window.
 				this.Height = label3.Height + this.Height;
 			}
 			this.Invalidate();
@@ -1735,7 +1741,7 @@ namespace ionTimer
         {
             
 			// The transparent window is given this form's handle wrapped in a NativeWindow, which
-			// lets go of it when the view returns. Under mono it takes this form's messages until
+			// lets go of it when the view returns or is refused. Under mono it takes this form's messages until
 			// then, so the layout done meanwhile, at a smaller client size, is done again.
 			myFullTrans.m_nwndParent = new NativeWindow();
             IntPtr tmp = this.Handle;
@@ -1751,6 +1757,10 @@ namespace ionTimer
                 this.PerformLayout();
                 inMode = false;
 			}
+            else
+            {
+                myFullTrans.m_nwndParent.ReleaseHandle();
+            }
                 // inMode is cleared on both paths, so a refused open also leaves it false.
                 inMode = false;
         }
@@ -1969,13 +1979,15 @@ namespace ionTimer
 
 					// The colour is stored as a signed ARGB int and restored with Color.FromArgb.
 					reg.SetValue("FontColor", (label1.ForeColor.ToArgb()));
-					reg.SetValue("LocationTop", this.Top);
-					reg.SetValue("LocationLeft", this.Left);
+					// A minimized window stands off the screen, so its normal place and size are kept.
+					Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+					reg.SetValue("LocationTop", bounds.Top);
+					reg.SetValue("LocationLeft", bounds.Left);
 					// An enum is not an int, so SetValue stores its name as a string, such as
 					// "Maximized". LoadFormSettings compares against that text.
 					reg.SetValue("WindowState", this.WindowState);
-					reg.SetValue("Width", this.Width);
-					reg.SetValue("Height", this.Height);
+					reg.SetValue("Width", bounds.Width);
+					reg.SetValue("Height", bounds.Height);
 					reg.SetValue("regUserName" , regUserName);
 					reg.SetValue("regUserCode", regUserCode);
 					reg.SetValue("TransColor" , myFullTrans.colorIndex);
@@ -2230,7 +2242,10 @@ namespace ionTimer
                 // userClosedBalloonTip suppresses the per-tick balloons in FormatDisplay and
                 // FormatStopDisplay.
                 userClosedBalloonTip = true;
-                systemTrayIcon.ShowBalloonTip(0);
+                if (systemTrayIcon.BalloonTipText.Length > 0)
+                {
+                    systemTrayIcon.ShowBalloonTip(0);
+                }
             }
             
         }

@@ -70,17 +70,19 @@ namespace ionTimer.Tests
 		}
 
 		[Fact]
-		public void AMeetingTimerWithNoSpeakersShowsTheErrorAndTheProgramGoesOn()
+		public void AMeetingTimerWithNoSpeakersGivesOneSpeakerTheWholeTime()
 		{
 			using (Ui ui = new Ui())
 			{
 				List<string> said = new List<string>();
-				Ui.AnswerMessage(said);
+				bool waiting = true;
+				Ui.AnswerMessage(said, () => waiting);
 				ui.NewTimer(0, 1, 0, 0, null);
+				waiting = false;
 
-				Assert.Single(said);
-				Assert.Contains("DivideByZeroException", said[0]);
+				Assert.Empty(said);
 				Assert.Equal("00:01:00.0", ui.Text("label1"));
+				Assert.Equal("Speaker: 00:01:00.0", ui.Text("label3"));
 				Assert.True(ui.Get<ToolStripButton>("newToolStripButton").Enabled);
 			}
 		}

@@ -90,6 +90,14 @@ namespace ionTimer.Tests
 				seeThrough.PerformClick();
 				Assert.Equal(1.0, ui.Form.Opacity, 2);
 
+				// Balloons turned off before tray mode ever set a text: no empty balloon comes up.
+				ui.Get<ToolStripMenuItem>("displayBalloonTipToolStripMenuItem").PerformClick();
+				Application.DoEvents();
+				foreach (Form shown in Application.OpenForms)
+				{
+					Assert.False(shown.Visible && shown.GetType().Name == "BalloonWindow", "an empty balloon came up");
+				}
+
 				ui.Get<ToolStripMenuItem>("minimizedModeToolStripMenuItem1").PerformClick();
 				Assert.False(ui.Form.Visible);
 				Assert.True(ui.Get<NotifyIcon>("systemTrayIcon").Visible);
