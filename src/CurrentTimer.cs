@@ -40,7 +40,7 @@ namespace ionTimer
 
 		private bool Paused;
 
-		private int PauseAtSeconds;
+		private int PauseAtMilliseconds;
 
 		private bool executeFinishBool;
 
@@ -117,10 +117,10 @@ namespace ionTimer
 			this.WarningSeconds = sec;
 		}
 
-		public void SetPauseTime(int p)
+		public void SetPauseTime(int milliseconds)
 		{
 			// This value stays in effect until DeletePauseTime or TimerSetup clears it.
-			this.PauseAtSeconds = p;
+			this.PauseAtMilliseconds = milliseconds;
 			this.Paused = true;
 		}
 
@@ -262,10 +262,10 @@ namespace ionTimer
 		}
 
 		/// <summary>
-		/// Despite the name, this returns milliseconds: 1 h 2 min 3 s gives ((1*60+2)*60+3)*1000 =
-		/// 3723000. While paused, the stored pause value is returned unchanged instead.
+		/// 1 h 2 min 3 s gives ((1*60+2)*60+3)*1000 = 3723000 milliseconds. While paused, the
+		/// stored pause value is returned unchanged instead.
 		/// </summary>
-		public int GetTotalTimeSeconds()
+		public int GetTotalTimeMilliseconds()
 		{
 			int result;
 			if (!this.Paused)
@@ -274,7 +274,7 @@ namespace ionTimer
 			}
 			else
 			{
-				result = this.PauseAtSeconds;
+				result = this.PauseAtMilliseconds;
 			}
 			return result;
 		}
@@ -307,7 +307,7 @@ namespace ionTimer
 				{
 					// Integer division of milliseconds, e.g. 1800000 / 4 speakers = 450000. A count
 					// below 1 gives one speaker the whole time.
-					this.speakerTime = Convert.ToInt32(this.GetTotalTimeSeconds() / this.GetMeetingTimerSpeakers());
+					this.speakerTime = Convert.ToInt32(this.GetTotalTimeMilliseconds() / this.GetMeetingTimerSpeakers());
 				}
 			}
 			catch (Exception ex)
@@ -343,12 +343,12 @@ namespace ionTimer
 			}
 		}
 
-		public void PlayWarningSound(int secleft)
+		public void PlayWarningSound(int millisecondsLeft)
 		{
 			// The warning fires only on an exact match of the remaining time with the warning
 			// offset in milliseconds (1 min 30 s is 90000). It shares the end-sound player, so it
 			// replaces any sound already playing.
-			if (this.WarningFileInit && (this.WarningMinutes * 60 + this.WarningSeconds) * 1000 == secleft)
+			if (this.WarningFileInit && (this.WarningMinutes * 60 + this.WarningSeconds) * 1000 == millisecondsLeft)
 			{
 				this.mediaPlaySound.SoundLocation = this.WarningSoundFile;
 				this.mediaPlaySound.Play();
@@ -358,7 +358,7 @@ namespace ionTimer
 		public void DeletePauseTime()
 		{
 			this.Paused = false;
-			this.PauseAtSeconds = 0;
+			this.PauseAtMilliseconds = 0;
 		}
 
 		public bool WasPaused()

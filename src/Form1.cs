@@ -33,12 +33,12 @@ namespace ionTimer
         /// In countdown mode this holds the remaining milliseconds; in stopwatch mode, the elapsed
         /// milliseconds.
         /// </summary>
-        public int secTime;
+        public int msTime;
         public int pTotal;
         /// <summary>
         /// Milliseconds left in the current speaker's slice.
         /// </summary>
-        public int meetingTimerSec;
+        public int meetingTimerMs;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.NotifyIcon systemTrayIcon;
@@ -832,8 +832,8 @@ namespace ionTimer
                 startIndex = tabControl1.SelectedIndex;
                 if (startIndex == 0)
                 {
-                    tmp = myCurrentTimer.GetTotalTimeSeconds();
-                    secTime = tmp;
+                    tmp = myCurrentTimer.GetTotalTimeMilliseconds();
+                    msTime = tmp;
                     // A total of zero means no profile was created or loaded, and the timer is not
                     // started.
                     if (tmp > 0)
@@ -844,9 +844,9 @@ namespace ionTimer
                         // refilling from zero.
                         if (!myCurrentTimer.WasPaused())
                         {
-                            meetingTimerSec = myCurrentTimer.GetSpeakerTotalTime();
+                            meetingTimerMs = myCurrentTimer.GetSpeakerTotalTime();
                             toolStripProgressBar1.ProgressBar.Value = 0;
-                            toolStripProgressBar1.ProgressBar.Maximum = secTime;
+                            toolStripProgressBar1.ProgressBar.Maximum = msTime;
                         }
                         // The tick arithmetic and the tenths digit depend on this 100 ms interval.
                         // Changing it also requires changing the step of 100 in timer1_Tick.
@@ -865,7 +865,7 @@ namespace ionTimer
                     EnableStartBtns();
                     // The stopwatch resumes from the paused elapsed time. StopPause is 0 after a
                     // stop or restart and after construction.
-                    secTime = StopPause;
+                    msTime = StopPause;
                     timer1.Interval = 100;
                     timer1.Start();
                 }
@@ -887,10 +887,9 @@ namespace ionTimer
 			// every tick.
 			if(startIndex == 0)
 			{
-				// Each tick is 100 ms, so secTime counts down in milliseconds. The value from
-				// GetTotalTimeSeconds is treated as milliseconds throughout this form, both here
-				// and in GetDisplay.
-				secTime = secTime - 100;
+				// Each tick is 100 ms, so msTime counts down in milliseconds, the unit of
+				// GetTotalTimeMilliseconds and GetDisplay.
+				msTime = msTime - 100;
 				// Forcing the tab back fires SelectedIndexChanged. That handler only resets when
 				// timer1 is stopped, so a running countdown is not cleared.
 				tabControl1.SelectedTab = MeetingTimer;
@@ -900,24 +899,24 @@ namespace ionTimer
                 {
                     toolStripProgressBar1.ProgressBar.Value = toolStripProgressBar1.ProgressBar.Value + 100;
                 }
-                myCurrentTimer.PlayWarningSound(secTime);
-                meetingTimerSec = meetingTimerSec - 100;
-				if(secTime >= 0)
+                myCurrentTimer.PlayWarningSound(msTime);
+                meetingTimerMs = meetingTimerMs - 100;
+				if(msTime >= 0)
 				{
-					FormatDisplay(secTime);
+					FormatDisplay(msTime);
 					
 					// When the current speaker's slice runs out and total time remains, the next
 					// speaker's slice is loaded. The label shown this tick still holds the expired
 					// value.
-					if (meetingTimerSec <= 0 && secTime > 0)
+					if (meetingTimerMs <= 0 && msTime > 0)
 					{
-						meetingTimerSec =  myCurrentTimer.GetSpeakerTotalTime();
+						meetingTimerMs =  myCurrentTimer.GetSpeakerTotalTime();
 					}
 				}
-				// With a start value that is a multiple of 100, secTime goes negative one tick
+				// With a start value that is a multiple of 100, msTime goes negative one tick
 				// after reaching zero. "00:00:00.0" is therefore shown for a full tick before the
 				// end actions run.
-				if(secTime < 0)
+				if(msTime < 0)
 				{
 					// The timer is stopped first so no further ticks arrive while the end sound
 					// plays and the modal dialog below is open.
@@ -967,8 +966,8 @@ namespace ionTimer
 					tabControl1.SelectedTab = tabPage1;
                     // The stopwatch counts up in the same 100 ms steps, starting from zero or from
                     // the value saved at pause.
-                    m = secTime + 100;
-                    secTime = m;
+                    m = msTime + 100;
+                    msTime = m;
                     FormatStopDisplay(m);
 				}
             }
@@ -1035,8 +1034,8 @@ namespace ionTimer
                     this.Invalidate();
                     CurrentTimer tmp = myCurrentTimer;
 
-                    meetingTimerSec = tmp.GetSpeakerTotalTime();
-                    FormatDisplay(tmp.GetTotalTimeSeconds());
+                    meetingTimerMs = tmp.GetSpeakerTotalTime();
+                    FormatDisplay(tmp.GetTotalTimeMilliseconds());
                     if (myCurrentTimer.GetSaveTimeBool())
                     {
                         try
@@ -1265,7 +1264,7 @@ namespace ionTimer
 
         }
 
-        private string GetDisplay(int TotalSeconds)
+        private string GetDisplay(int TotalMilliseconds)
         {
             int WholeSeconds;
             int TotalMinutes;
@@ -1278,11 +1277,11 @@ namespace ionTimer
             string strSec;
             string parseSec;
 
-            // The input is in milliseconds despite the parameter name. Worked example: 3723400
+            // Worked example: 3723400
             // gives WholeSeconds 3723, TotalMinutes 62, TotalHours 1, remaining minutes 2, tmp
             // 3720 and SecRem 3, so the result is "01:02:03.4". Hours are not capped, so 100 hours
             // prints as three digits.
-            WholeSeconds = TotalSeconds / 1000;
+            WholeSeconds = TotalMilliseconds / 1000;
             TotalMinutes = WholeSeconds / 60;
             
             TotalHours = TotalMinutes / 60;//convert total minutes to hours
@@ -1298,7 +1297,7 @@ namespace ionTimer
             SecRem = WholeSeconds - tmp;
             //Calc remaining seconds less than a 
             //full minute
-            parseSec = Convert.ToString((TotalSeconds - (tmp + SecRem) * 1000) / 100);
+            parseSec = Convert.ToString((TotalMilliseconds - (tmp + SecRem) * 1000) / 100);
 
 
             if (TotalHours >= 10)//Add prefix zero to hours to match the act of an
@@ -1331,14 +1330,14 @@ namespace ionTimer
             return strHours + ":" + strMin + ":" + strSec +"."+parseSec;
         }
 
-        private void FormatDisplay(int TotalSeconds)
+        private void FormatDisplay(int TotalMilliseconds)
         {	
 			try
 			{
-				string disp = GetDisplay(TotalSeconds);
+				string disp = GetDisplay(TotalMilliseconds);
                 if (myCurrentTimer.isMeetingTimer())
                 {
-                    string timerDisplay = GetDisplay(meetingTimerSec);
+                    string timerDisplay = GetDisplay(meetingTimerMs);
                     label3.Text = "Speaker: " + timerDisplay;
                 }
 				label1.Text = disp;
@@ -1349,7 +1348,7 @@ namespace ionTimer
                     if (!userClosedBalloonTip)
                     {
                         systemTrayIcon.BalloonTipText = disp;
-                        systemTrayIcon.ShowBalloonTip(myCurrentTimer.GetTotalTimeSeconds());
+                        systemTrayIcon.ShowBalloonTip(myCurrentTimer.GetTotalTimeMilliseconds());
                     }
 				}
 				// The title is rebuilt on every tick, so the unregistered suffix is re-added here
@@ -1373,11 +1372,11 @@ namespace ionTimer
 			}
         }
 
-		private void FormatStopDisplay(int TotalSeconds)
+		private void FormatStopDisplay(int TotalMilliseconds)
 		{
 			try
 			{
-				string disp = GetDisplay(TotalSeconds);
+				string disp = GetDisplay(TotalMilliseconds);
 				label2.Text = disp;
 				if(this.minimizedModeToolStripMenuItem1.Checked == true)
 				{
@@ -1475,15 +1474,15 @@ namespace ionTimer
 			// therefore stores the countdown value in the timer object and the stopwatch value in
 			// StopPause.
 			if(tabControl1.SelectedIndex == 0)
-			myCurrentTimer.SetPauseTime(secTime);
+			myCurrentTimer.SetPauseTime(msTime);
 			else
-				StopPause = secTime;
+				StopPause = msTime;
 		}
 
 		private void stopBtn_Click(object sender, System.EventArgs e)
 		{
 			timer1.Stop();
-            meetingTimerSec = 0;
+            meetingTimerMs = 0;
 			// This shows zeros rather than the profile's full time. The next start reloads the
 			// total from the timer object.
 			FormatDisplay(0);
@@ -1500,7 +1499,7 @@ namespace ionTimer
 		{
 			timer1.Stop();
 			myCurrentTimer.DeletePauseTime();
-            meetingTimerSec = myCurrentTimer.GetSpeakerTotalTime();
+            meetingTimerMs = myCurrentTimer.GetSpeakerTotalTime();
 			StopPause = 0;
 			// Both pause stores are cleared first, then the start path is reused, so restart and
 			// start share the same checks.
@@ -1880,14 +1879,14 @@ namespace ionTimer
 							label3.Visible = myCurrentTimer.isMeetingTimer();
 							Form1_SizeChanged(null, null); //required to ensure label3 is correctly positioned
 							
-							meetingTimerSec = myCurrentTimer.GetSpeakerTotalTime();
+							meetingTimerMs = myCurrentTimer.GetSpeakerTotalTime();
 							sizeToFit();
 							Form1_SizeChanged(null, null);
 							this.Invalidate();
 							// Both displays are refreshed so whichever tab is shown starts at the
 							// profile's total.
-							FormatDisplay(myCurrentTimer.GetTotalTimeSeconds()); 
-							FormatStopDisplay(myCurrentTimer.GetTotalTimeSeconds());
+							FormatDisplay(myCurrentTimer.GetTotalTimeMilliseconds()); 
+							FormatStopDisplay(myCurrentTimer.GetTotalTimeMilliseconds());
 						}
 					}
 				}

@@ -9,7 +9,7 @@ namespace ionTimer.Tests
 		{
 			CurrentTimer timer = new CurrentTimer();
 			timer.SetTimerTime(1, 2, 3);
-			Assert.Equal(3723000, timer.GetTotalTimeSeconds());
+			Assert.Equal(3723000, timer.GetTotalTimeMilliseconds());
 
 			timer.SetMeetingTimer(true, 4);
 			timer.SetTimerTime(0, 30, 0);
@@ -21,9 +21,9 @@ namespace ionTimer.Tests
 
 			timer.SetPauseTime(1234);
 			Assert.True(timer.WasPaused());
-			Assert.Equal(1234, timer.GetTotalTimeSeconds());
+			Assert.Equal(1234, timer.GetTotalTimeMilliseconds());
 			timer.DeletePauseTime();
-			Assert.Equal(1800000, timer.GetTotalTimeSeconds());
+			Assert.Equal(1800000, timer.GetTotalTimeMilliseconds());
 			timer.SetPauseTime(1234);
 			timer.TimerSetup();
 			Assert.False(timer.WasPaused());
