@@ -129,7 +129,7 @@ namespace ionTimer
 			this.SoundRepeatPlay = myVal;
 		}
 
-		public void ExecuteCommand(bool myVal, string path)
+		public void SetExecuteFinish(bool myVal, string path)
 		{
 			this.executeFinishBool = myVal;
 			this.executeFinishPath = path;
@@ -366,9 +366,9 @@ namespace ionTimer
 			return this.Paused;
 		}
 
-		protected virtual void Dispose(bool e)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (e)
+			if (disposing)
 			{
 				this.mediaPlaySound.Stop();
 				this.mediaPlaySound.Dispose();

@@ -128,7 +128,7 @@ namespace ionTimer
 		}
 
        
-        private void cu()
+        private void CleanUp()
         {
             if (components != null)
             {
@@ -1024,7 +1024,7 @@ namespace ionTimer
                     decimal warnMin = myTimerConfig.warningMin.Value;
                     myCurrentTimer.SetWarningTime(Convert.ToInt32(warnMin), Convert.ToInt32(warnSec));
                     myCurrentTimer.SetRepeatBool(myTimerConfig.checkBox4.Checked);
-                    myCurrentTimer.ExecuteCommand(myTimerConfig.checkBox5.Checked, myTimerConfig.textBox1.Text);
+                    myCurrentTimer.SetExecuteFinish(myTimerConfig.checkBox5.Checked, myTimerConfig.textBox1.Text);
                     
                     // TimerSetup runs after all the setters so the derived totals read below
                     // reflect the new settings.
@@ -1268,36 +1268,35 @@ namespace ionTimer
         {
             int WholeSeconds;
             int TotalMinutes;
-            int tmp;
+            int MinuteSeconds;
             int TotalHours;
-            int t;
+            int HourMinutes;
             int SecRem;
             string strHours;
             string strMin;
             string strSec;
-            string parseSec;
+            string strTenths;
 
-            // Worked example: 3723400
-            // gives WholeSeconds 3723, TotalMinutes 62, TotalHours 1, remaining minutes 2, tmp
-            // 3720 and SecRem 3, so the result is "01:02:03.4". Hours are not capped, so 100 hours
-            // prints as three digits.
+            // Worked example: 3723400 gives WholeSeconds 3723, TotalMinutes 62, TotalHours 1,
+            // remaining minutes 2, MinuteSeconds 3720 and SecRem 3, so the result is "01:02:03.4".
+            // Hours are not capped, so 100 hours prints as three digits.
             WholeSeconds = TotalMilliseconds / 1000;
             TotalMinutes = WholeSeconds / 60;
             
             TotalHours = TotalMinutes / 60;//convert total minutes to hours
 
-            t = TotalHours * 60;//convert hours back to minutes for
+            HourMinutes = TotalHours * 60;//convert hours back to minutes for
             //remainder minutes calc
-            TotalMinutes = TotalMinutes - t;//caluclate remaining minutes less 
+            TotalMinutes = TotalMinutes - HourMinutes;//caluclate remaining minutes less 
             //than a full hour
 
-            tmp = ((t) + TotalMinutes) * 60;//Calc total seconds
+            MinuteSeconds = (HourMinutes + TotalMinutes) * 60;//Calc total seconds
             // The tenths digit is what is left of the milliseconds after the whole seconds,
             // divided by 100. For example, 3723400 - 3723000 = 400, which gives 4.
-            SecRem = WholeSeconds - tmp;
+            SecRem = WholeSeconds - MinuteSeconds;
             //Calc remaining seconds less than a 
             //full minute
-            parseSec = Convert.ToString((TotalMilliseconds - (tmp + SecRem) * 1000) / 100);
+            strTenths = Convert.ToString((TotalMilliseconds - (MinuteSeconds + SecRem) * 1000) / 100);
 
 
             if (TotalHours >= 10)//Add prefix zero to hours to match the act of an
@@ -1327,7 +1326,7 @@ namespace ionTimer
             {
                 strSec = "0" + Convert.ToString(SecRem);
             }
-            return strHours + ":" + strMin + ":" + strSec +"."+parseSec;
+            return strHours + ":" + strMin + ":" + strSec +"."+strTenths;
         }
 
         private void FormatDisplay(int TotalMilliseconds)
@@ -1873,7 +1872,7 @@ namespace ionTimer
 							myCurrentTimer.SetWarningSoundFile(Convert.ToString(reg.GetValue("WarningSoundFilePath")));
                             myCurrentTimer.SetWarningTime((Convert.ToInt32(reg.GetValue("WarningMinutes"))),(Convert.ToInt32(reg.GetValue("WarningSeconds"))));
                             myCurrentTimer.SetRepeatBool(Convert.ToBoolean(reg.GetValue("RepeatSoundBool")));
-                            myCurrentTimer.ExecuteCommand(Convert.ToBoolean(reg.GetValue("ExecuteCommand")), Convert.ToString(reg.GetValue("ExecutePath")));
+                            myCurrentTimer.SetExecuteFinish(Convert.ToBoolean(reg.GetValue("ExecuteCommand")), Convert.ToString(reg.GetValue("ExecutePath")));
                             
 							myCurrentTimer.TimerSetup();
 							label3.Visible = myCurrentTimer.isMeetingTimer();
@@ -1948,13 +1947,13 @@ namespace ionTimer
 		private void SaveExitSettings()
 		{
             RegistryKey reg;
-            RegistryKey saveKey = null;
+            RegistryKey userKey = null;
             reg = null;
             Exception pException = null;
 			try
 			{
-				saveKey = Registry.CurrentUser;
-				reg = saveKey.OpenSubKey("Software\\RaltaNor\\ionTimer", true);
+				userKey = Registry.CurrentUser;
+				reg = userKey.OpenSubKey("Software\\RaltaNor\\ionTimer", true);
 				if(reg != null)
 				{
 					reg.SetValue("FontName", myCurrentFont.Name);
@@ -2002,9 +2001,9 @@ namespace ionTimer
 			}
 			finally
 			{			
-				if(saveKey != null)
+				if(userKey != null)
 				{
-				saveKey.Close();
+				userKey.Close();
 				}
 				if(reg!=null)
 				{
@@ -2022,7 +2021,7 @@ namespace ionTimer
 		private void LoadFormSettings()
 		{
             RegistryKey reg; 
-			RegistryKey subkey = null;
+			RegistryKey userKey = null;
             string strFontName;
             Color cPersonalColor;
 			reg = null;
@@ -2033,8 +2032,8 @@ namespace ionTimer
 			Exception pException = null;
 			try
 			{
-				subkey = Registry.CurrentUser;
-				reg = subkey.OpenSubKey("Software\\RaltaNor\\ionTimer");
+				userKey = Registry.CurrentUser;
+				reg = userKey.OpenSubKey("Software\\RaltaNor\\ionTimer");
 				if(reg != null)
 				{
 					// Missing values read as 0. The size is then limited by MinimumSize (8 x 150).
@@ -2097,9 +2096,9 @@ namespace ionTimer
 			}
 			finally
 			{			
-				if(subkey != null)
+				if(userKey != null)
 				{
-					subkey.Close();
+					userKey.Close();
 				}
 
 				if(reg != null)
@@ -2306,7 +2305,7 @@ namespace ionTimer
             {
                 try
                 {
-                    cu();
+                    CleanUp();
 
                 }
                 finally
