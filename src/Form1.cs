@@ -826,17 +826,15 @@ namespace ionTimer
             {
                 userClosedBalloonTip = !displayBalloonTipToolStripMenuItem.Checked;
 
-                int tmp;
                 // This is remembered so every tick and pause uses the tab that was active at
                 // start, even if the user changes tabs later.
                 startIndex = tabControl1.SelectedIndex;
                 if (startIndex == 0)
                 {
-                    tmp = myCurrentTimer.GetTotalTimeMilliseconds();
-                    msTime = tmp;
+                    msTime = myCurrentTimer.GetTotalTimeMilliseconds();
                     // A total of zero means no profile was created or loaded, and the timer is not
                     // started.
-                    if (tmp > 0)
+                    if (msTime > 0)
                     {
                         EnableStartBtns();
                         // On resume after a pause, the progress bar and the speaker's share keep
@@ -881,7 +879,6 @@ namespace ionTimer
         {
             try
             {
-            int m;
 			// startIndex, not the tab currently shown, picks countdown or stopwatch. The mode
 			// chosen at start therefore holds for the whole run, and the tab is forced back on
 			// every tick.
@@ -966,9 +963,8 @@ namespace ionTimer
 					tabControl1.SelectedTab = tabPage1;
                     // The stopwatch counts up in the same 100 ms steps, starting from zero or from
                     // the value saved at pause.
-                    m = msTime + 100;
-                    msTime = m;
-                    FormatStopDisplay(m);
+                    msTime = msTime + 100;
+                    FormatStopDisplay(msTime);
 				}
             }
             catch (Exception err)
@@ -987,7 +983,6 @@ namespace ionTimer
             RegistryKey reg = null;
             RegistryKey subkey = null;
 
-            Exception pException = null;
             try
             {
                 // TopMost is turned off so the configuration dialog can appear above this form. It
@@ -1032,10 +1027,8 @@ namespace ionTimer
                     label3.Visible = myCurrentTimer.isMeetingTimer();
                     Form1_SizeChanged(null, null); //required to ensure label3 is correctly positioned
                     this.Invalidate();
-                    CurrentTimer tmp = myCurrentTimer;
-
-                    meetingTimerMs = tmp.GetSpeakerTotalTime();
-                    FormatDisplay(tmp.GetTotalTimeMilliseconds());
+                    meetingTimerMs = myCurrentTimer.GetSpeakerTotalTime();
+                    FormatDisplay(myCurrentTimer.GetTotalTimeMilliseconds());
                     if (myCurrentTimer.GetSaveTimeBool())
                     {
                         try
@@ -1077,8 +1070,7 @@ namespace ionTimer
                         }
                         catch (Exception pReg)
                         {
-                            pException = pReg;
-                            MessageBox.Show(pException.ToString());
+                            MessageBox.Show(pReg.ToString());
                         }
                         finally
                         {
@@ -1104,8 +1096,7 @@ namespace ionTimer
             }
             catch (Exception pError)
             {
-                pException = pError;
-                MessageBox.Show(pException.ToString());
+                MessageBox.Show(pError.ToString());
             }
             if (alwaysOnTopToolStripMenuItem.Checked)
             {
@@ -1120,7 +1111,6 @@ namespace ionTimer
             RegistryKey reg = null;
             RegistryKey subkey = null;
             strKeys = null;
-            Exception pException = null;
             ProfileComboBox.Items.Clear();
             ProfileComboBox.Items.Add("<none>");
             myTimerConfig.delComboBox.Items.Clear();
@@ -1147,8 +1137,7 @@ namespace ionTimer
             }
             catch (Exception pError)
             {
-                pException = pError;
-                MessageBox.Show(pException.ToString());
+                MessageBox.Show(pError.ToString());
 
             }
             finally
@@ -1176,7 +1165,6 @@ namespace ionTimer
             RegistryKey reg = null;
             RegistryKey subkey = null;
             bool isReg;
-            Exception pException = null;
             regUserName = "none";
             regUserCode = "none";
             try
@@ -1211,8 +1199,7 @@ namespace ionTimer
             }
             catch (Exception pError)
             {
-                pException = pError;
-                MessageBox.Show(pException.ToString());
+                MessageBox.Show(pError.ToString());
             }
             finally
             {
@@ -1357,11 +1344,7 @@ namespace ionTimer
                 {
                     this.Text += " -- UNREGISTERED";
                 }
-				transparentFull tmpt = this.myFullTrans;
-				if(tmpt.isLoaded != null)
-				{
-					tmpt.label1.Text = disp;
-				}
+				myFullTrans.label1.Text = disp;
 
 				this.Update();
 			}
@@ -1390,11 +1373,7 @@ namespace ionTimer
                 {
                     this.Text += " -- UNREGISTERED";
                 }
-				transparentFull tmpt = this.myFullTrans;
-				if(tmpt.isLoaded != null)
-				{
-					tmpt.label1.Text = disp;
-				}
+				myFullTrans.label1.Text = disp;
 				this.Update();
 			}
 			catch(Exception err)
@@ -1525,7 +1504,6 @@ namespace ionTimer
 
 		private void minimizedModeToolStripMenuItem1_Click(object sender, System.EventArgs e)
 		{
-            bool isTrue = true;
 			if(minimizedModeToolStripMenuItem1.Checked == true )
 			{
 
@@ -1549,7 +1527,7 @@ namespace ionTimer
                     }
                     else
                     {
-                        if (toolStripButton1.Enabled == isTrue)
+                        if (toolStripButton1.Enabled)
                         {
                             systemTrayIcon.BalloonTipText = "Right Click me for options or double click to return!";
                             systemTrayIcon.ShowBalloonTip(10000);
@@ -1643,7 +1621,6 @@ namespace ionTimer
 
         private void sizeToFit() // My brilliant idea to resize the window to fit the text
         {
-			bool b = true ;
             Application.DoEvents();
 			if(label1.Width >= tabControl1.Width )
 			{
@@ -1653,13 +1630,10 @@ namespace ionTimer
 				tabControl1.Width = label1.Width+25-1;
 			}
 			Application.DoEvents();
-            int locationY;
 			if(label1.Height+50 >= statusStrip1.Top)
 			{
-				// The label height cancels out, so x is always 50 and each pass that finds the
-				// label too tall adds 50 px.
-				int x =  50 - label1.Height+label1.Height;
-				this.Height = this.Height + x;
+				// Each pass that finds the label too tall adds 50 px.
+				this.Height = this.Height + 50;
 				
 				tabControl1.Height = statusStrip1.Top;
 			}
@@ -1671,12 +1645,11 @@ namespace ionTimer
             Application.DoEvents();
 			if(label2.Height+50 >= statusStrip1.Top)
 			{
-				locationY =  50 - label2.Height+label2.Height;
-				this.Height = this.Height + locationY;
+				this.Height = this.Height + 50;
 				
 				tabControl1.Height = statusStrip1.Top;
 			}
-			if(label3.Visible == b && this.PointToClient(label3.Parent.PointToScreen(new Point(0, label3.Bottom))).Y >= statusStrip1.Top)
+			if(label3.Visible && this.PointToClient(label3.Parent.PointToScreen(new Point(0, label3.Bottom))).Y >= statusStrip1.Top)
 			{ 
 				// While the status bar hides the speaker line, its height is added to the window.
 				this.Height = label3.Height + this.Height;
@@ -1742,8 +1715,7 @@ namespace ionTimer
 			// lets go of it when the view returns or is refused. Under mono it takes this form's messages until
 			// then, so the layout done meanwhile, at a smaller client size, is done again.
 			myFullTrans.m_nwndParent = new NativeWindow();
-            IntPtr tmp = this.Handle;
-			myFullTrans.m_nwndParent.AssignHandle(tmp);
+			myFullTrans.m_nwndParent.AssignHandle(this.Handle);
 			// inMode blocks opening while tray mode or another view is active. ShowDialog blocks
 			// until the transparent window closes, then this form, hidden by the caller, is shown
 			// again.
@@ -1838,9 +1810,6 @@ namespace ionTimer
             RegistryKey reg = null; 
             RegistryKey subkey = null;
             string[] strKeys = null;
-            Exception pException = null;
-            FormatException pFormException;
-            pFormException = null;
 			
 			
 			try
@@ -1892,20 +1861,18 @@ namespace ionTimer
             }
 			catch(FormatException err)
 			{
-				pFormException = err;
 				MessageBox.Show("Format Exception\n\n" + 
-												"Exception Type:\n" + pFormException.GetType().ToString() + 
-												"\n\nDesc:\n" + pFormException.Message +
-												"\n\nStack Trace:\n" + pFormException.StackTrace +
-											"\n\nToString:\n" + pFormException.ToString());
+												"Exception Type:\n" + err.GetType().ToString() + 
+												"\n\nDesc:\n" + err.Message +
+												"\n\nStack Trace:\n" + err.StackTrace +
+											"\n\nToString:\n" + err.ToString());
 			}
 			catch(Exception err)
 			{
-				pException = err;
-				MessageBox.Show("Exception Type:\n" + pException.GetType().ToString() + 
-												"\n\nDesc:\n" +pException.Message +
-												"\n\nStack Trace:\n" + pException.StackTrace + 
-												"\n\nToString:\n" + pException.ToString());
+				MessageBox.Show("Exception Type:\n" + err.GetType().ToString() + 
+												"\n\nDesc:\n" +err.Message +
+												"\n\nStack Trace:\n" + err.StackTrace + 
+												"\n\nToString:\n" + err.ToString());
 			}
 			finally
 			{
@@ -1949,7 +1916,6 @@ namespace ionTimer
             RegistryKey reg;
             RegistryKey userKey = null;
             reg = null;
-            Exception pException = null;
 			try
 			{
 				userKey = Registry.CurrentUser;
@@ -1996,8 +1962,7 @@ namespace ionTimer
 			}
 			catch(Exception err)
 			{
-				pException = err;
-                MessageBox.Show(pException.ToString());
+                MessageBox.Show(err.ToString());
 			}
 			finally
 			{			
@@ -2029,7 +1994,6 @@ namespace ionTimer
 			cPersonalColor = Color.Blue;
 			bool bFontBold;
 			bool bFontItalics;
-			Exception pException = null;
 			try
 			{
 				userKey = Registry.CurrentUser;
@@ -2091,8 +2055,7 @@ namespace ionTimer
 			}
 			catch(Exception err)
 			{
-				pException = err;
-				MessageBox.Show(pException.ToString());
+				MessageBox.Show(err.ToString());
 			}
 			finally
 			{			
@@ -2176,13 +2139,11 @@ namespace ionTimer
             {
 				if(colorDialog1.ShowDialog() == DialogResult.OK)
 				{
-					Color tmp = this.colorDialog1.Color;
 					// Only the two main displays change; label3 keeps its own colour.
 					// SaveExitSettings stores label1's colour, and LoadFormSettings applies it to
 					// both.
-					this.label1.ForeColor = tmp;
-					tmp = this.colorDialog1.Color;
-					this.label2.ForeColor = tmp;
+					this.label1.ForeColor = this.colorDialog1.Color;
+					this.label2.ForeColor = this.colorDialog1.Color;
 
 				}
 			}
