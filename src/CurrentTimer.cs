@@ -75,9 +75,9 @@ namespace ionTimer
 
 		public void SetTimerTime(short hrs, short min, short sec)
 		{
-			this.Hours = (int)hrs;
-			this.Minutes = (int)min;
-			this.Seconds = (int)sec;
+			this.Hours = hrs;
+			this.Minutes = min;
+			this.Seconds = sec;
 		}
 
 		public void SetMeetingTimer(bool myVal, int num)
@@ -307,7 +307,7 @@ namespace ionTimer
 				{
 					// Integer division of milliseconds, e.g. 1800000 / 4 speakers = 450000. A count
 					// below 1 gives one speaker the whole time.
-					this.speakerTime = Convert.ToInt32(this.GetTotalTimeMilliseconds() / this.GetMeetingTimerSpeakers());
+					this.speakerTime = this.GetTotalTimeMilliseconds() / this.GetMeetingTimerSpeakers();
 				}
 			}
 			catch (Exception ex)

@@ -1584,7 +1584,7 @@ namespace ionTimer
 					label3.Location = p1;
 					// This uses integer division: a width of 416 gives 13 pt, so the size changes
 					// only in 30 px steps.
-					label3.Font=new Font(myCurrentFont.Name,(float)((this.Width/30)),myCurrentFont.Style,GraphicsUnit.Point, (byte)0);
+					label3.Font=new Font(myCurrentFont.Name,this.Width/30,myCurrentFont.Style,GraphicsUnit.Point, (byte)0);
 				}
                 
                 Application.DoEvents(); //This forces the form to update its height and width value
