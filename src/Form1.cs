@@ -1924,22 +1924,8 @@ namespace ionTimer
 				{
 					reg.SetValue("FontName", myCurrentFont.Name);
 
-					if(myCurrentFont.Bold == true)
-					{
-						reg.SetValue("FontBold", myCurrentFont.Bold);
-					}
-					else
-					{
-						reg.SetValue("FontBold", myCurrentFont.Bold);
-					}
-					if(myCurrentFont.Italic == true)
-					{
-						reg.SetValue("FontItalics", myCurrentFont.Italic);
-					}
-					else
-					{
-						reg.SetValue("FontItalics", myCurrentFont.Italic);
-					}
+					reg.SetValue("FontBold", myCurrentFont.Bold);
+					reg.SetValue("FontItalics", myCurrentFont.Italic);
 
 					// The colour is stored as a signed ARGB int and restored with Color.FromArgb.
 					reg.SetValue("FontColor", (label1.ForeColor.ToArgb()));
